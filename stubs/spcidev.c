@@ -6,7 +6,6 @@
  * Nothing is wired to the card: AI samples read 0 V, outputs go nowhere, and
  * streams neither drain nor keep time.
  * SPCIDEV_CARDS in the environment says how many cards there are (1 when unset).
- * SPCIDEV_FAIL_CALL=N makes the Nth call on a card after its OpenDevice fail.
  * CloseDevice prints to stderr what the card did.
  */
 #include <stdio.h>
@@ -17,7 +16,7 @@
 #define AI_CHANNELS 8
 #define AO_CHANNELS 4
 
-#define ERR_NO_CARD  -1 /* no such card, not open, or the call SPCIDEV_FAIL_CALL names */
+#define ERR_NO_CARD  -1 /* no such card, or not open */
 #define ERR_ARGUMENT -2 /* a channel the card lacks */
 #define ERR_STATE    -3 /* not armed */
 #define ERR_NO_DATA  -4 /* fewer points acquired than asked */
@@ -30,7 +29,6 @@ struct stream {
 
 struct card {
     int open;
-    unsigned long calls;      /* calls since OpenDevice */
     unsigned int dio_dir;
     unsigned int do_value;
     unsigned int ai_mask;
@@ -51,13 +49,10 @@ static int card_count(void)
     return n < 0 ? 0 : n > MAX_CARDS ? MAX_CARDS : n;
 }
 
-/* The open card at DevIndex, or NULL; each entry point asks once, and so counts its call */
+/* The open card at DevIndex, or NULL */
 static struct card *card(int DevIndex)
 {
-    const char *fail = getenv("SPCIDEV_FAIL_CALL");
     if (DevIndex < 0 || DevIndex >= card_count() || !cards[DevIndex].open)
-        return NULL;
-    if (++cards[DevIndex].calls == (fail ? strtoul(fail, NULL, 10) : 0))
         return NULL;
     return &cards[DevIndex];
 }

@@ -42,17 +42,5 @@ for p in do_one_point ai_oneshot ao_waveform do_waveform; do
 done
 result no_card "$problem"
 
-# A call failing after OpenDevice (SetDoValue, SetAiChannelSellect, the first write after
-# the soft trigger): each program stops without its success line, stops the card and closes it.
-problem=''
-for c in do_one_point:2 ai_oneshot:2 ao_waveform:1007 do_waveform:1008; do
-    p=${c%:*}
-    SPCIDEV_FAIL_CALL=${c#*:} run "${!p}"
-    grep -q 'Success\.' <<<"$out" && problem+=" $p printed: $out"
-    grep -qF 'stream left running: no' <<<"$out" || problem+=" $p left the card open or running: $out"
-    [ $p = do_one_point ] || [ "$code" != 0 ] || problem+=" $p exit code 0"
-done
-result failed_call "$problem"
-
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]

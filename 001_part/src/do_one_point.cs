@@ -16,10 +16,10 @@ namespace do_one_point
             if (ret < 0) return;
 
             ret = Spcidev.SetDioDir(DevIndex, 0);
-            if (ret < 0) { Spcidev.CloseDevice(DevIndex); return; }
+            if (ret < 0) return;
 
             ret = Spcidev.SetDoValue(DevIndex, -1);
-            if (ret < 0) { Spcidev.CloseDevice(DevIndex); return; }
+            if (ret < 0) return;
             Console.WriteLine("Success.");
             
             ret = Spcidev.CloseDevice(DevIndex);

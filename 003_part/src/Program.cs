@@ -21,25 +21,25 @@ namespace ao_waveform_infinite_non_circulation
             ret = Spcidevdll.ClearAoFifo(deviceIndex, 0);
             if (ret < 0)
             {
-                return StopAndClose(deviceIndex, ret);
+                return ret;
             }
 
             ret = Spcidevdll.SetAoMode(deviceIndex, 0, 2);
             if (ret < 0)
             {
-                return StopAndClose(deviceIndex, ret);
+                return ret;
             }
 
             ret = Spcidevdll.SetAoSamplePeriod(deviceIndex, 0, 100000);
             if (ret < 0)
             {
-                return StopAndClose(deviceIndex, ret);
+                return ret;
             }
 
             ret = Spcidevdll.SetAoTrigSource(deviceIndex, 0, 2);
             if (ret < 0)
             {
-                return StopAndClose(deviceIndex, ret);
+                return ret;
             }
 
             for (i = 0; i < 1000; i++)
@@ -48,20 +48,20 @@ namespace ao_waveform_infinite_non_circulation
                 ret = Spcidevdll.SetAoFifo(deviceIndex, 0, ao);
                 if (ret < 0)
                 {
-                    return StopAndClose(deviceIndex, ret);
+                    return ret;
                 }
             }
 
             ret = Spcidevdll.AoReady(deviceIndex, 0, 1);
             if (ret < 0)
             {
-                return StopAndClose(deviceIndex, ret);
+                return ret;
             }
 
             ret = Spcidevdll.SetAoSoftTrig(deviceIndex, 0);
             if (ret < 0)
             {
-                return StopAndClose(deviceIndex, ret);
+                return ret;
             }
 
             for (i = 0; i < 10; i++)
@@ -72,7 +72,7 @@ namespace ao_waveform_infinite_non_circulation
                     ret = Spcidevdll.SetAoFifo(deviceIndex, 0, ao);
                     if (ret < 0)
                     {
-                        return StopAndClose(deviceIndex, ret);
+                        return ret;
                     }
                 }
                 System.Threading.Thread.Sleep(100);
@@ -85,26 +85,17 @@ namespace ao_waveform_infinite_non_circulation
             ret = Spcidevdll.ClearAoSoftTrig(deviceIndex, 0);
             if (ret < 0)
             {
-                return StopAndClose(deviceIndex, ret);
+                return ret;
             }
 
             ret = Spcidevdll.AoReady(deviceIndex, 0, 0);
             if (ret < 0)
             {
-                return StopAndClose(deviceIndex, ret);
+                return ret;
             }
 
 
             ret = Spcidevdll.CloseDevice(deviceIndex);
-            return ret;
-        }
-
-        //出错后清除软触发、停止AO工作、关闭设备，并返回错误码
-        static int StopAndClose(Int32 deviceIndex, int ret)
-        {
-            Spcidevdll.ClearAoSoftTrig(deviceIndex, 0);
-            Spcidevdll.AoReady(deviceIndex, 0, 0);
-            Spcidevdll.CloseDevice(deviceIndex);
             return ret;
         }
     }

@@ -26,32 +26,32 @@ namespace do_waveform_infinite_non_circulation
             rt = Spcidevdll.SetDioDir(DevIndex, 0);
             if (rt < 0)
             {
-                return StopAndClose(DevIndex, rt);
+                return rt;
             }
 
             //清空DO硬件FIFO
             rt = Spcidevdll.ClearDoFifo(DevIndex);
             if (rt < 0)
             {
-                return StopAndClose(DevIndex, rt);
+                return rt;
             }
             //设置DO工作模式
             rt = Spcidevdll.SetDoMode(DevIndex, 2);
             if (rt < 0)
             {
-                return StopAndClose(DevIndex, rt);
+                return rt;
             }
             //设置DO采样时钟
             rt = Spcidevdll.SetDoSamplePeriod(DevIndex, 100000);
             if (rt < 0)
             {
-                return StopAndClose(DevIndex, rt);
+                return rt;
             }
             //设置DO触发信号来源
             rt = Spcidevdll.SetDoTrigSource(DevIndex, 18);
             if (rt < 0)
             {
-                return StopAndClose(DevIndex, rt);
+                return rt;
             }
             //将数据发送到DO硬件FIFO，做到"无缝隙"输出
             for (i = 0; i < 1000; i++)
@@ -61,7 +61,7 @@ namespace do_waveform_infinite_non_circulation
                 rt = Spcidevdll.SetDoFifo(DevIndex, ulValue);
                 if (rt < 0)
                 {
-                    return StopAndClose(DevIndex, rt);
+                    return rt;
                 }
             }
 
@@ -69,14 +69,14 @@ namespace do_waveform_infinite_non_circulation
             rt = Spcidevdll.DoReady(DevIndex, 1);
             if (rt < 0)
             {
-                return StopAndClose(DevIndex, rt);
+                return rt;
             }
 
             //产生一个软触发，启动DO工作
             rt = Spcidevdll.SetDoSoftTrig(DevIndex);
             if (rt < 0)
             {
-                return StopAndClose(DevIndex, rt);
+                return rt;
             }
 
             //发送数据，注意数据发送和上述硬件FIFO数据输出的先后顺序
@@ -89,7 +89,7 @@ namespace do_waveform_infinite_non_circulation
                     rt = Spcidevdll.SetDoFifo(DevIndex, ulValue);
                     if (rt < 0)
                     {
-                        return StopAndClose(DevIndex, rt);
+                        return rt;
                     }
                 }
 
@@ -104,27 +104,18 @@ namespace do_waveform_infinite_non_circulation
             rt = Spcidevdll.ClearDoSoftTrig(DevIndex);
             if (rt < 0)
             {
-                return StopAndClose(DevIndex, rt);
+                return rt;
             }
 
             //DO停止工作
             rt = Spcidevdll.DoReady(DevIndex, 0);
             if (rt < 0)
             {
-                return StopAndClose(DevIndex, rt);
+                return rt;
             }
 
             //关闭当前设备
             rt = Spcidevdll.CloseDevice(DevIndex);
-            return rt;
-        }
-
-        //出错后清除软触发、DO停止工作、关闭当前设备，并返回错误码
-        static int StopAndClose(int DevIndex, int rt)
-        {
-            Spcidevdll.ClearDoSoftTrig(DevIndex);
-            Spcidevdll.DoReady(DevIndex, 0);
-            Spcidevdll.CloseDevice(DevIndex);
             return rt;
         }
     }

@@ -15,60 +15,50 @@ namespace ai_oneshot
 				return ret;
 			ret = Spcidevdll.SetAiConnectType(DevIndex,0);
 			if (ret < 0)
-				return StopAndClose(DevIndex, ret);
+				return ret;
 			ret = Spcidevdll.SetAiChannelSellect(DevIndex, 0xFF);
-			if (ret < 0)
-				return StopAndClose(DevIndex, ret);
 			ret = Spcidevdll.SetAiSampleMode(DevIndex, 1);
 			if (ret < 0)
-				return StopAndClose(DevIndex, ret);
+				return ret;
 			ret = Spcidevdll.SetAiSamplePeriod(DevIndex,10000);
 			if (ret < 0)
-				return StopAndClose(DevIndex, ret);
+				return ret;
 			for (i = 0; i < 8; i++)
 			{
 				ret = Spcidevdll.SetAiRange(DevIndex, 1, i);
 				if (ret < 0)
-					return StopAndClose(DevIndex, ret);
+					return ret;
 			}
 			ret = Spcidevdll.SetAiOneShotCount(DevIndex, 1000);
 			if (ret < 0)
-				return StopAndClose(DevIndex, ret);
+				return ret;
 			ret = Spcidevdll.SetAiTrigSource(DevIndex,0);
 			if (ret < 0)
-				return StopAndClose(DevIndex, ret);
+				return ret;
 			// Start the acquisition
 			ret = Spcidevdll.AiReady(DevIndex,1);
 			if (ret < 0)
-				return StopAndClose(DevIndex, ret);
+				return ret;
 			// Start single analog input acquisition by software trigger
 			ret = Spcidevdll.SetAiSoftTrig(DevIndex);
 			if (ret < 0)
-				return StopAndClose(DevIndex, ret);
+				return ret;
 			// Block and wait for data acquisition to complete
 			ret = Spcidevdll.GetAiData(DevIndex, 1000, AiValue, ref AiFifoUsdw, 2000);
 			if (ret < 0)
-				return StopAndClose(DevIndex, ret);
+				return ret;
 			else
 				Console.WriteLine("GetAiData Success.");
 			// The software trigger must be cleared after the acquisition is completed! otherwise restart cannot be sampled
 			ret = Spcidevdll.ClearAiSoftTrig(DevIndex);
 			if (ret < 0)
-				return StopAndClose(DevIndex, ret);
+				return ret;
 			// Stop sampling
 			ret = Spcidevdll.AiReady(DevIndex,0);
 			if (ret < 0)
-				return StopAndClose(DevIndex, ret);
+				return ret;
 			// Close devices
 			ret = Spcidevdll.CloseDevice(DevIndex);
-			return ret;
-		}
-		// After a failed call: clear the software trigger, stop sampling, close the device and keep the error
-		static int StopAndClose(int DevIndex, int ret)
-		{
-			Spcidevdll.ClearAiSoftTrig(DevIndex);
-			Spcidevdll.AiReady(DevIndex,0);
-			Spcidevdll.CloseDevice(DevIndex);
 			return ret;
 		}
 	}
